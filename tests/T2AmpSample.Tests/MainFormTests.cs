@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -22,13 +23,19 @@ namespace T2AmpSample
 		private static readonly string[] s_clipNames = { "CLIP_A", "CLIP_B", "ニュース", "CLIP_D", "CLIP_E", "CLIP_F" };
 
 		/// <summary>
-		/// 代役を 127.0.0.1:3811 で起動し、待ち受けを始めるまで待ちます。
+		/// 代役を 127.0.0.1:3811 で、その中継を 127.0.0.3:3811 で起動し、代役が待ち受けを始めるまで待ちます。
 		/// </summary>
 		static MainFormTests()
 		{
 			Thread server = new Thread( new T2AmpServer( s_clipNames ).Run );
 			server.IsBackground = true;
 			server.Start();
+
+			TcpListener relay = new TcpListener( IPAddress.Parse( "127.0.0.3" ), 3811 );
+			relay.Start();
+			Thread relayThread = new Thread( () => RunRelay( relay ) );
+			relayThread.IsBackground = true;
+			relayThread.Start();
 
 			for ( int i = 0; i < 50; i++ )
 			{
@@ -44,6 +51,44 @@ namespace T2AmpSample
 					Thread.Sleep( 100 );
 				}
 			}
+		}
+
+		/// <summary>
+		/// 受けた接続を代役に中継します。データは 12 バイト目で二つに分け、間をあけて送ります（複数の TCP セグメントで届く返答の代わりです）。
+		/// </summary>
+		private static void RunRelay( TcpListener relay )
+		{
+			while ( true )
+			{
+				Socket client = relay.AcceptSocket();
+				Socket server = new TcpClient( "127.0.0.1", 3811 ).Client;
+				new Thread( () => Relay( client, server ) ) { IsBackground = true }.Start();
+				Relay( server, client );
+			}
+		}
+
+		/// <summary>
+		/// from が切れるまで、受けたデータを 12 バイト目で分けて to に送り、最後に両方を閉じます。
+		/// </summary>
+		private static void Relay( Socket from, Socket to )
+		{
+			byte[] buf = new byte[ 4096 ];
+			try
+			{
+				int num;
+				while ( ( num = from.Receive( buf ) ) > 0 )
+				{
+					int first = Math.Min( num, 12 );
+					to.Send( buf, 0, first, SocketFlags.None );
+					Thread.Sleep( 50 );
+					to.Send( buf, first, num - first, SocketFlags.None );
+				}
+			}
+			catch ( Exception )
+			{
+			}
+			from.Close();
+			to.Close();
 		}
 
 		private MainForm m_form;
@@ -182,10 +227,12 @@ namespace T2AmpSample
 			Assert.EndsWith( "受信データ : 1001 \r\n", log );
 		}
 
-		[Fact]
-		public void UpdateList_FillsTheListAgain()
+		[Theory]
+		[InlineData( "127.0.0.1" )]
+		[InlineData( "127.0.0.3" )]
+		public void UpdateList_FillsTheListAgain( string hostName )
 		{
-			Open( "127.0.0.1" );
+			Open( hostName );
 			Field<ListBox>( "listClips" ).Items.Clear();
 
 			Click( "buttonUpdateListClips" );

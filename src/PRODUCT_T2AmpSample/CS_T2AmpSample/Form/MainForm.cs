@@ -288,10 +288,17 @@ namespace T2AmpSample
 				recv_buf = new byte[ ( recvDataByteNum ) * 2 ];
 				try
 				{
-					if ( m_socket.Receive( recv_buf ) != recv_buf.Length )
+					// 大きなレスポンスは何回かに分かれて届くので、全部そろうまで受信する
+					int recvNum = 0;
+					while ( recvNum < recv_buf.Length )
 					{
-						AddLog( "[Error] レスポンスデータのバイト数が不正です。" );
-						return "";
+						int num = m_socket.Receive( recv_buf, recvNum, recv_buf.Length - recvNum, SocketFlags.None );
+						if ( num == 0 )
+						{
+							AddLog( "[Error] レスポンスデータのバイト数が不正です。" );
+							return "";
+						}
+						recvNum += num;
 					}
 				}
 				catch ( Exception ex )
