@@ -294,7 +294,7 @@ namespace T2AmpSample
 			this.buttonConvertToViewString.TabIndex = 3;
 			this.buttonConvertToViewString.Text = "<- 表示文字列 変換";
 			this.buttonConvertToViewString.UseVisualStyleBackColor = true;
-			this.buttonConvertToViewString.Click += new System.EventHandler(this.buttonConvertToASCIIString_Click);
+			this.buttonConvertToViewString.Click += new System.EventHandler(this.buttonConvertToViewString_Click);
 			// 
 			// buttonConvertToAMPString
 			// 

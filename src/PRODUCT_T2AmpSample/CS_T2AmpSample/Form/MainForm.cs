@@ -711,7 +711,7 @@ namespace T2AmpSample
 		/// <summary>
 		/// 「表示文字列 変換 ->」ボタンをクリックした時のイベントハンドラです。
 		/// </summary>
-		private void buttonConvertToASCIIString_Click( object sender, EventArgs e )
+		private void buttonConvertToViewString_Click( object sender, EventArgs e )
 		{
 			textViewString.Text = ConvertAmpToView( textAmpString.Text );
 		}
