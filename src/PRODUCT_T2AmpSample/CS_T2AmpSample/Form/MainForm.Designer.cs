@@ -27,8 +27,8 @@ namespace T2AmpSample
 			this.groupBin = new System.Windows.Forms.GroupBox();
 			this.listClips = new System.Windows.Forms.ListBox();
 			this.groupUtility = new System.Windows.Forms.GroupBox();
-			this.label2 = new System.Windows.Forms.Label();
-			this.label1 = new System.Windows.Forms.Label();
+			this.labelAmpString = new System.Windows.Forms.Label();
+			this.labelViewString = new System.Windows.Forms.Label();
 			this.textAmpString = new System.Windows.Forms.TextBox();
 			this.textViewString = new System.Windows.Forms.TextBox();
 			this.buttonConvertToViewString = new System.Windows.Forms.Button();
@@ -229,8 +229,8 @@ namespace T2AmpSample
 			// 
 			this.groupUtility.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.groupUtility.Controls.Add(this.label2);
-			this.groupUtility.Controls.Add(this.label1);
+			this.groupUtility.Controls.Add(this.labelAmpString);
+			this.groupUtility.Controls.Add(this.labelViewString);
 			this.groupUtility.Controls.Add(this.textAmpString);
 			this.groupUtility.Controls.Add(this.textViewString);
 			this.groupUtility.Controls.Add(this.buttonConvertToViewString);
@@ -242,25 +242,25 @@ namespace T2AmpSample
 			this.groupUtility.TabStop = false;
 			this.groupUtility.Text = "ユーティリティ";
 			// 
-			// label2
+			// labelAmpString
 			// 
-			this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.labelAmpString.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.label2.AutoSize = true;
-			this.label2.Location = new System.Drawing.Point(454, 15);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(91, 12);
-			this.label2.TabIndex = 4;
-			this.label2.Text = "AMP16進文字列:";
+			this.labelAmpString.AutoSize = true;
+			this.labelAmpString.Location = new System.Drawing.Point(454, 15);
+			this.labelAmpString.Name = "labelAmpString";
+			this.labelAmpString.Size = new System.Drawing.Size(91, 12);
+			this.labelAmpString.TabIndex = 4;
+			this.labelAmpString.Text = "AMP16進文字列:";
 			// 
-			// label1
+			// labelViewString
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(6, 18);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(67, 12);
-			this.label1.TabIndex = 0;
-			this.label1.Text = "表示文字列:";
+			this.labelViewString.AutoSize = true;
+			this.labelViewString.Location = new System.Drawing.Point(6, 18);
+			this.labelViewString.Name = "labelViewString";
+			this.labelViewString.Size = new System.Drawing.Size(67, 12);
+			this.labelViewString.TabIndex = 0;
+			this.labelViewString.Text = "表示文字列:";
 			// 
 			// textAmpString
 			// 
@@ -389,8 +389,8 @@ namespace T2AmpSample
 		private System.Windows.Forms.GroupBox groupBin;
 		private System.Windows.Forms.ListBox listClips;
 		private System.Windows.Forms.GroupBox groupUtility;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label labelAmpString;
+		private System.Windows.Forms.Label labelViewString;
 		private System.Windows.Forms.TextBox textAmpString;
 		private System.Windows.Forms.TextBox textViewString;
 		private System.Windows.Forms.Button buttonConvertToViewString;
