@@ -545,7 +545,7 @@ namespace T2AmpSample
 			int clipNameByteNum = clipNameAmpString.Length / 2;
 			string paramString = string.Format( "4A14{0:X4}{1:X4}{2}", clipNameByteNum + 2, clipNameByteNum, clipNameAmpString );
 			cmd = string.Format( "CMDS{0:D4}{1}", paramString.Length, paramString );
-			string respHeader = SendCommand( cmd );
+			SendCommand( cmd );
 		}
 			
 		private string ConvertAmpToView( string hexString )
@@ -559,8 +559,7 @@ namespace T2AmpSample
 		private string ConvertViewToAmp( string viewString )
 		{
 			byte[] arrayData = Encoding.UTF8.GetBytes( viewString );
-			string asciiHexString = ByteArrayToHexString( arrayData );
-			return asciiHexString;
+			return ByteArrayToHexString( arrayData );
 		}
 
 		private byte[] HexStringToByteArray( string hexString )
@@ -586,7 +585,7 @@ namespace T2AmpSample
 
 			for ( int i = 0; i < byteArray.Length; i++ )
 			{
-				convertString += string.Format( "{0:X2}", (int)byteArray[ i ] );
+				convertString += string.Format( "{0:X2}", byteArray[ i ] );
 			}
 
 			return convertString;
